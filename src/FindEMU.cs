@@ -2,7 +2,7 @@ using UnityEngine;
 using ControlFreak2;
 
 /// <summary>
-/// Keypad3 focuses the camera, spin and radius controls on the object named "EMUTarget".
+/// Keypad3 focuses the camera and the spin, radius and scale controls on the object named "EMUTarget".
 /// </summary>
 public class FindEMU : MonoBehaviour {
 
@@ -22,9 +22,10 @@ public class FindEMU : MonoBehaviour {
 			MainCamera.GetComponent<MouseOrbitPlanetarium>().target = GameObject.Find("EMUTarget").transform;
 			MainCamera.GetComponent<MouseOrbitPlanetarium>().distanceMin = 0.4f;
 
-			// ScaleControl is not given this target, so it keeps whatever target it had before.
+			// All three controls get the same target so they act on the object the camera orbits.
 			OrbitControl.GetComponent <OrbitSpinControl>().Target = GameObject.Find("EMUTarget");
 			OrbitControl.GetComponent <OrbitRadiusControl>().Target = GameObject.Find("EMUTarget");
+			OrbitControl.GetComponent <ScaleControl>().Target = GameObject.Find("EMUTarget");
 
 			
 		}
