@@ -78,8 +78,9 @@ public static class Example {
 		var keys = new List<KeyCode>();
 		foreach (string item in line.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0)) {
 			string[] words = item.Split(' ', 2);
-			if (item.Contains('=')) {
-				axes[item.Split('=')[0].Trim()] = Number(item.Split('=')[1]);
+			int at = item.IndexOf('=');
+			if (at >= 0) {
+				axes[item.Substring(0, at).Trim()] = Number(item.Substring(at + 1));
 			} else if (words[0] == "wait") {
 				wait = Number(words[1]);
 			} else if (words[0] == "hit") {

@@ -28,7 +28,6 @@ namespace UnityEngine {
 		public static Vector3 operator * (Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public static Vector3 operator / (Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 		public static Vector3 Cross (Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
-		public static float Distance (Vector3 a, Vector3 b) => (a - b).magnitude;
 		public override string ToString () => string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
 	}
 
@@ -242,8 +241,6 @@ namespace UnityEngine {
 		internal static readonly List<GameObject> pending = new List<GameObject>();
 
 		public static IReadOnlyList<GameObject> Objects => objects;
-
-		public static void Frame (params KeyCode[] held) => Frame(0.02f, null, held);
 
 		/// <summary>
 		/// One frame: Start before a behaviour's first Update, then Update, the coroutines and LateUpdate of each

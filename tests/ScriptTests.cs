@@ -131,11 +131,11 @@ public class ScriptTests {
 		Transform earth = Named("Earth").transform;
 		Transform camera = Named("MainCamera").transform;
 		Example.Step("Keypad3, Mouse ScrollWheel=10");
-		Assert.Equal(0.7f, Vector3.Distance(camera.position, earth.position), 4);
+		Assert.Equal(0.7f, (camera.position - earth.position).magnitude, 4);
 		Vector3 before = camera.position;
 		Example.Step("Mouse X=18");
 		Assert.NotEqual(before, camera.position);
-		Assert.Equal(0.7f, Vector3.Distance(camera.position, earth.position), 4);
+		Assert.Equal(0.7f, (camera.position - earth.position).magnitude, 4);
 
 		Example.Step("RightArrow, PageUp, KeypadPlus, wait 1");
 		Assert.Equal(0.5f, (earth.rotation * Vector3.forward).x, 4);
